@@ -112,7 +112,7 @@ namespace Artech.Genexus.Common.Objects
       public List<string> KeyAttributes { get; } = new List<string>();
       public static Transaction Get(KBModel model, string name)
       {
-         Transaction Trn = new Transaction { Model = model };
+         Transaction Trn = new Transaction();
          foreach (XmlNode Key in model.Find("Transaction", name).SelectNodes("Key"))
          {
             Trn.KeyAttributes.Add(Key.InnerText);
