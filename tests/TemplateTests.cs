@@ -20,7 +20,7 @@ public class TemplateTests
    {
       Assert.Equal("<Part type=\"e4c4ade7-53f0-4a56-bdfd-843735b66f47\">\r\n"
          + "<Variable Name=\"Pgmname\" />\r\n<Variable Name=\"Pgmdesc\" />\r\n<Variable Name=\"Time\" />\r\n<Variable Name=\"Today\" />\r\n"
-         + BasedOn("CusDefId", "CusDefId") + BasedOn("CusDefOrder", "CusDefCategory") + BasedOn("CusDefClass", "CusDefClass")
+         + BasedOn("CusDefId", "CusDefId") + BasedOn("CusDefOrder", "CusDefOrder") + BasedOn("CusDefClass", "CusDefClass")
          + BasedOn("CustomerId", "CustomerId") + BasedOn("CustomerBranchId", "CustomerBranchId") + "</Part>\r\n\r\n\r\n", Render(Doc => { }));
    }
 
@@ -33,7 +33,7 @@ public class TemplateTests
          XmlNode Class = Doc.SelectSingleNode("//Class");
          Class.ParentNode.RemoveChild(Class);
       });
-      Assert.Contains(BasedOn("OAVAttributeId", "OAVAttId") + BasedOn("CusDefOrder", "CusDefCategory") + BasedOn("CustomerId", "CustomerId"), Code);
+      Assert.Contains(BasedOn("OAVAttributeId", "OAVAttId") + BasedOn("CusDefOrder", "CusDefOrder") + BasedOn("CustomerId", "CustomerId"), Code);
       Assert.DoesNotContain("CusDefId", Code);
       Assert.DoesNotContain("CusDefClass", Code);
    }

@@ -173,7 +173,7 @@ public class DefinitionDeleteAttributeProcedureVariables : Template, ITemplateIn
       }else {
          Vars.AddBasedOnAttribute("OAVAttributeId", "", GlobalOAVConfig.Config.SystemAttribute("OAVAttributeId"));
       }
-      Vars.AddBasedOnAttribute(AttributeOrderAtt, "", AttributeCatAtt);
+      Vars.AddBasedOnAttribute(AttributeOrderAtt, "", AttributeOrderAtt);
       if (HasClasses) {
          Vars.AddBasedOnAttribute(DefinitionClassAtt, "", DefinitionClassAtt);
       }
