@@ -152,12 +152,12 @@ public class DefinitionDeleteAttributeProcedureVariables : Template, ITemplateIn
       Write(writer, Artech.Genexus.Common.PartType.Variables);
       Write(writer, "\">\r\n");
       PXOAVInstance OAVInstance = PXOAVInstance.Load(Instance);
-      PuntoExe.Patterns.PXOAV.PXOAVSettings Settings = PuntoExe.Patterns.PXOAV.PXOAVSettings.Get(Instance.Model);
+      PXOAVSettings Settings = PXOAVSettings.Get(Instance.Model);
       GlobalOAVConfig.FromXml(Settings);
-      PuntoExe.Patterns.PXTools.Helper.GlobalConfigGeneral.FromXml(Settings.ToXmlDocument());
+      GlobalConfigGeneral.FromXml(Settings.ToXmlDocument());
       System.Xml.XmlDocument Doc = Instance.PatternPart.ToXmlDocument();
       System.Xml.XmlNode NodeElement = Doc.SelectSingleNode(Element.InternalPath);
-      PuntoExe.Patterns.PXOAV.Helpers.DktOAVParameters Dkt = new DktOAVParameters(OAVInstance, NodeElement);
+      DktOAVParameters Dkt = new DktOAVParameters(OAVInstance, NodeElement);
       ObjectVariables Vars = Variables.StandardVariables();
       Transaction Trn = OAVInstance.Definition.ParentTransaction;
       bool HasClasses = InstanceHelper.HasClasses(OAVInstance.Classes);
